@@ -1,0 +1,77 @@
+using OML_NET;
+using System.Collections;
+using System.Drawing;
+
+namespace Absolut.PaintMethodData
+{
+    class PaintMethodInfo
+    {
+        Model m;
+        OML oml_obj;
+        public PaintMethodInfo(Model _m)
+        {
+            m = _m;
+        }
+        /// <summary>
+        /// Lays out the summary panel from cells of height cntH / 11: method header on top, the
+        /// left third split into current, best and progress blocks, and accuracy on the right.
+        /// </summary>
+        public void paint(Graphics g, Rectangle r)
+        {
+            oml_obj = m.oml;
+            int cntW = r.Width;
+            int cntH = r.Height;
+            // Left column width is a third of the panel width, despite the name.
+            int globalTopMargin = cntW / 3;
+            // Integer division happens before the conversion to double, so the cell height is a
+            // whole pixel count. Example: height 330 gives 30, so the header takes 60 pixels.
+            double info_header_height = cntH / 11;
+            ArrayList traces = m.calcedVal;
+            Pen borderPen = BVS.build().BorderPen;
+            Pen valuePen = BVS.build().ValuePen;
+            Brush bg_Brush = BVS.build().BG_Brush;
+            Brush bg_prog_Brush = BVS.build().BG_Progress_Brush;
+            Brush text_Brush = BVS.build().TextBrush;
+            Brush textAccent_Brush = BVS.build().TextAсcentBrush;
+            FontFamily family = new FontFamily("courier new");
+            Font fontText = new Font(family, 11, FontStyle.Bold, GraphicsUnit.Pixel);
+
+            g.FillRectangle(bg_Brush, r);
+            Rectangle cover = new Rectangle(r.X, r.Y,
+                r.Width, (int)(info_header_height * 2));
+            GetMethodInfo gmi =  new GetMethodInfo(m);
+            g.DrawImage(gmi.getImage(),cover);
+            g.DrawRectangle(borderPen, cover);
+
+            cover = new Rectangle(r.X, r.Y + (int)(info_header_height * 2),
+                globalTopMargin, (int)(info_header_height * 3));
+            GetTempIterInfo gti = new GetTempIterInfo(m);
+            g.DrawImage(gti.getImage(), cover);
+            g.DrawRectangle(borderPen, cover);
+
+            cover = new Rectangle(r.X, r.Y + (int)(info_header_height * 5),
+                globalTopMargin, (int)(info_header_height * 3));
+            GetBestIterInfo bti = new GetBestIterInfo(m);
+            g.DrawImage(bti.getImage(), cover);
+            g.DrawRectangle(borderPen, cover);
+
+            // The progress block takes whatever height is left after the eight header cells, so
+            // rounding never leaves a gap at the bottom.
+            cover = new Rectangle(r.X, r.Y + (int)(info_header_height * 8),
+                globalTopMargin, r.Height - (int)(info_header_height * 8));
+            GetProgressIterInfo gpi = new GetProgressIterInfo(m);
+            g.DrawImage(gpi.getImage(), cover);
+            g.DrawRectangle(borderPen, cover);
+
+            cover = new Rectangle(r.X + globalTopMargin, r.Y + (int)(info_header_height * 2),
+                (r.Width - globalTopMargin), r.Height - (int)(info_header_height * 2));
+            GetTempAccuracy gta = new GetTempAccuracy(m);
+            g.DrawImage(gta.getImage(), cover);
+            g.DrawRectangle(borderPen, cover);
+
+            g.DrawRectangle(borderPen, r);
+        }
+
+    } // class PaintMethodInfo
+
+} // namespace Absolut.PaintMethodData
