@@ -63,7 +63,7 @@ namespace Absolut.PaintMethodData.Indicators
                 // The line is scaled to H-10 so that the maximum sits 10 px below the top. This
                 // assumes maxFun differs from minFun.
                 double coeffY = ((Z - minFun) / (maxFun - minFun) * (H-10));// коэфициент отношения положения X к Y
-                coeffY = H - coeffY;
+                coeffY = r.Y + H - coeffY;
                 g.DrawLine(penLine, r.X, (int)coeffY, r.X + r.Width, (int)coeffY);
             }
             if (zIsInf)
