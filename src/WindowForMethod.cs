@@ -38,7 +38,7 @@ namespace Absolut
             ResultForWindows = new Results(color_form);
             graph = new PaintMethod(this, model);
             graph.Dock = DockStyle.Fill;
-            graph.BackColor = color_form;
+            graph.BackColor = ControlPaint.LightLight(color_form);
             Controls.Add(graph);
             ClientSize = new Size(900, 520);
             timer.Interval = 1;
@@ -75,7 +75,7 @@ namespace Absolut
             {
                 color_form = value;
                 ResultForWindows.p_res = new Pen(value, 2);
-                graph.BackColor = value;
+                graph.BackColor = ControlPaint.LightLight(value);
             }
         }
 
