@@ -330,8 +330,8 @@ namespace Absolut
         }
 
         /// <summary>
-        /// The search is stopped before the task is replaced. The same clone instance is handed
-        /// over, and copying to all windows passes this one instance to each of them.
+        /// The search is stopped before the task is replaced. Each window gets its own copy of the
+        /// sample, so later edits in one window change neither the others nor the sample.
         /// </summary>
         private void взятьОбразецToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -341,7 +341,7 @@ namespace Absolut
                 if (clone != null)
                 {
                     WFM.stop();
-                    WFM.setOML(clone);
+                    WFM.setOML(clone.clone());
                 }
             }
         }
@@ -354,7 +354,7 @@ namespace Absolut
                 {
                     WindowForMethod WFM = (WindowForMethod)wnd;
                     WFM.stop();
-                    WFM.setOML(clone);
+                    WFM.setOML(clone.clone());
                 }
             }
         }
@@ -1163,7 +1163,7 @@ namespace Absolut
         {
             if (ch_res_series != null)
             {
-                ch_res_series.Close();
+                ch_res_series.Dispose();
                 ch_res_series = null;
             }
             показатьРаздельноToolStripMenuItem.Checked = false;

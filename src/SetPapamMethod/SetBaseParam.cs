@@ -37,7 +37,7 @@ namespace Absolut.SetPapamMethod
                 val = Math.Log10(val);
                 val += 6;
                 val *= 5;
-                this.trackBar2.Value = (int)val;
+                this.trackBar2.Value = (int)(val + 1e-9);
             }
             get
             {

@@ -21,7 +21,7 @@ namespace Absolut.SetPapamMethod
                 d *= 20;
                 // Truncation to int rounds the stored estimate down to the nearest track step, so
                 // reading lip back may give a smaller value than was set.
-                trackBar1.Value = (int)(d);
+                trackBar1.Value = (int)(d + 1e-9);
                 label2.Text = getLipStr;
             }
         }
