@@ -52,11 +52,10 @@ namespace Absolut
             ResizeRedraw = true;
         }
 
-        bool set(ref bool field, bool value)
+        void set(ref bool field, bool value)
         {
             field = value;
             Invalidate();
-            return value;
         }
 
         public bool PaintFuntionOrPoint { get { return paintFuntionOrPoint; } set { set(ref paintFuntionOrPoint, value); } }
@@ -85,11 +84,12 @@ namespace Absolut
         }
 
         /// <summary>
-        /// Manual search starts again from the two ends of the interval.
+        /// Manual search starts again from the two ends of the interval; it ends when the model runs
+        /// the method again.
         /// </summary>
         public bool manualSearch
         {
-            get { return manual; }
+            get { return manual && m.isManual; }
             set
             {
                 if (value) m.startManual();
@@ -179,7 +179,7 @@ namespace Absolut
         {
             base.OnMouseDown(e);
             if (e.X < 5 || e.X > 5 + plotWidth) return;
-            if (manual)
+            if (manualSearch)
             {
                 if (e.Y <= Height / 2) m.addManual(xAt(e.X, e.Y));
             }
