@@ -1398,10 +1398,10 @@ namespace Absolut
                 r.Y += offset;
 
                 offset += r.Height + 10; //отступ
-                // When the running offset passes the bottom of the margin box, the current window
-                // is not drawn and i is not advanced, so it is printed first on the next page with
+                // When the image would pass the bottom of the margin box, the current window is
+                // not drawn and i is not advanced, so it is printed first on the next page with
                 // offset reset to 0.
-                if (offset - m.Y >= m.Height)
+                if (r.Bottom > m.Bottom)
                 {
                     printE.HasMorePages = true;
                     offset = 0;

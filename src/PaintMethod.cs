@@ -129,8 +129,15 @@ namespace Absolut
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            paint(e.Graphics);
+        }
+
+        /// <summary>
+        /// Draws the whole graph.
+        /// </summary>
+        internal void paint(Graphics g)
+        {
             if (Width < 100 || Height < 60) return;
-            Graphics g = e.Graphics;
             int w = plotWidth, h = Height;
             Rectangle fr = functionRect;
             if (lens)

@@ -58,6 +58,17 @@ namespace Absolut
             DemoTemp = mf.TempDemoVal;
         }
 
+        /// <summary>
+        /// The window draws the graph under it as well: a picture of the window (clipboard,
+        /// printing) then holds the graph even where child controls are left out of it (Mono).
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            e.Graphics.Clear(graph.BackColor);
+            graph.paint(e.Graphics);
+        }
+
         public Model model_ref { get { return model; } }
 
         public PaintMethod GraphView { get { return graph; } }
