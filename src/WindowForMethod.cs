@@ -129,14 +129,14 @@ namespace Absolut
 
         /// <summary>
         /// Shows the next trials at the demo tempo: one in step-by-step mode, stepIter in the
-        /// step-of-N mode, else all that are left.
+        /// step-of-N mode, else all that are left (always all in a series, which has no step strip).
         /// </summary>
         public void play()
         {
             MainForm f = MF;
             if (model.indexIter >= model.calcedVal.Count) return;
             stepsLeft = -1;
-            if (f != null && !f.stepByStepCont)
+            if (f != null && !f.stepByStepCont && !f.seriesRun)
             {
                 if (f.stepByStep) stepsLeft = 1;
                 else if (f.useStepIter) stepsLeft = f.stepIter;

@@ -195,12 +195,13 @@ namespace Absolut.Tests
         }
 
         [Fact]
-        public void AllWindowsSeriesRunsEveryTaskInEachWindowWithItsOwnMethod()
+        public void AllWindowsSeriesRunsEveryTaskToItsEndInEachWindowWithItsOwnMethod()
         {
             MainForm mf = Ui.NewMain();
             WindowForMethod w1 = Ui.NewExperiment(mf, "a"), w2 = Ui.NewExperiment(mf, "b");
             w1.Method = 3;
             double f0 = w2.model_ref.oml.calcFuncValue(0.5);
+            mf.stepByStep = true;
             Series(mf, 3, true);
             RunSeries(mf);
             Assert.Equal(new[] { 3, 3, 6 }, new[] { w1.ResultForWindows.Count, w2.ResultForWindows.Count, mf.ResultComponent.Count });
