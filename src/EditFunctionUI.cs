@@ -108,6 +108,8 @@ namespace Absolut
                 Point pt = pnt_fnc.getPointAtPanel(moved_point.X, moved_point.Y, rect);
                 g.FillEllipse(movedBG, pt.X - 3, pt.Y - 3, 6, 6);
             }
+            condBG.Dispose();
+            movedBG.Dispose();
         }
 
         private void EditFunctionUI_MouseDown(object sender, MouseEventArgs e)

@@ -488,7 +488,7 @@ namespace Absolut
                 WindowForMethod Wind = (WindowForMethod)(ActiveMdiChild);
                 // The Graphics object is discarded; DrawToBitmap does the actual capture of the
                 // whole window, borders included.
-                Wind.CreateGraphics();
+                Wind.CreateGraphics().Dispose();
 
                 Bitmap bmp = new Bitmap(Wind.Width, Wind.Height);
 
@@ -1313,12 +1313,13 @@ namespace Absolut
             {
 
                 WindowForMethod Wind = (WindowForMethod)(ActiveMdiChild);
-                Wind.CreateGraphics();
+                Wind.CreateGraphics().Dispose();
 
                 Bitmap bmp = new Bitmap(Wind.Width, Wind.Height);
 
                 Wind.DrawToBitmap(bmp, new Rectangle(0, 0, Wind.Width, Wind.Height));
                 PrintSingleImage(bmp);
+                bmp.Dispose();
 
 
 
@@ -1374,7 +1375,7 @@ namespace Absolut
             while (printE.HasMorePages)
             {
                 WindowForMethod Wind = (WindowForMethod)(MdiChildren[i]);
-                Wind.CreateGraphics();
+                Wind.CreateGraphics().Dispose();
 
                 Bitmap bmp = new Bitmap(Wind.Width, Wind.Height);
 
@@ -1405,10 +1406,12 @@ namespace Absolut
                 {
                     printE.HasMorePages = true;
                     offset = 0;
+                    bmp.Dispose();
                     break;
                 }
 
                 printE.Graphics.DrawImage(bmp, r);
+                bmp.Dispose();
                 // Advance only after drawing, so a window that did not fit is retried on the next
                 // page.
                 i++;

@@ -75,11 +75,12 @@ namespace Absolut
         public int IntValue
         {
             // Text that is empty or unparsable, including text with a decimal part, reads as 0.
+            // Group separators and spaces, which the key handler lets through, are accepted.
             get
             {
                 try
                 {
-                    return int.Parse(this.Text);
+                    return int.Parse(this.Text.Replace(" ", ""), NumberStyles.Integer | NumberStyles.AllowThousands);
                 }
                 catch (System.Exception)
                 {

@@ -242,10 +242,11 @@ namespace Absolut
                 double ws = rDensit.Width * coef - fi;
                 double we = rDensit.Width - ws - 2 * fi;
 
-                // When the lens interval covers the whole bitmap, all three widths are set to 0.
+                // When the lens interval covers the whole bitmap, the sides are set to 0 and the lens
+                // shows the whole bitmap.
                 if (2 * fi >= rDensit.Width)
                 {
-                    ws = 0; we = 0; fi = (we - ws) / 2;
+                    ws = 0; we = 0; fi = (rDensit.Width - we - ws) / 2;
                 }
 
                 // These two checks pin the lens interval to a bitmap edge in the same way resetWL
@@ -262,17 +263,20 @@ namespace Absolut
                     ws = rDensit.Width - 2 * fi;
                 }
             
-                if (ws>0)
+                // A piece is cut only when it is at least one whole pixel wide.
+                if ((int)ws > 0)
                 {
                     Bitmap b_cut = bDencint.Clone(new Rectangle(0, 0, (int)ws, rDensit.Height), bDencint.PixelFormat);
                     // The left slice of real density is stretched to the on-screen left width, so
                     // the pixel scales differ between the pieces.
                     g.DrawImage(b_cut, new Rectangle(5, rect.Height / 2 + 5 + y, (int)w_l + 2, rect.Height / 2 - 10 - y));
+                    b_cut.Dispose();
                 }
-                if (we>0)
+                if ((int)we > 0)
                 {
                     Bitmap b_cut = bDencint.Clone(new Rectangle((int)(ws + 2 * fi), 0, (int)we, rDensit.Height), bDencint.PixelFormat);
                     g.DrawImage(b_cut, new Rectangle(5 + (int)(w_l + 2 * w_c), rect.Height / 2 + 5 + y, (int)w_r, rect.Height / 2 - 10 - y));
+                    b_cut.Dispose();
                 }
                 else 
                 {
@@ -282,13 +286,16 @@ namespace Absolut
                     g.FillRectangle(BVS.build().BG_Brush, r);
                     g.DrawRectangle(BVS.build().BorderPen, r);
                 }
-                if (fi>0)
+                if ((int)(fi * 2) > 0)
                 {
                     // The lens slice of 2*fi source pixels is stretched across the full lens
                     // width, which magnifies it.
                     Bitmap b_cut = bDencint.Clone(new Rectangle((int)(ws), 0, (int)(fi * 2), rDensit.Height), bDencint.PixelFormat);
                     g.DrawImage(b_cut, new Rectangle(5 + (int)w_l - 1, rect.Height / 2 + 5 + y, (int)w_c * 2 + 2, rect.Height / 2 - 10 - y));
+                    b_cut.Dispose();
                 }
+                g2.Dispose();
+                bDencint.Dispose();
 
                 // Наружняя рамка
                 g.DrawRectangle(BVS.build().BorderPen, new Rectangle(5, rect.Height / 2 + 5 + y, w, rect.Height / 2 - 10 - y));
@@ -442,6 +449,10 @@ namespace Absolut
             g.FillRectangle(BVS.build().BG_Accent_Brush, 0, 0, wB, hB);
             g.DrawString(@"x"+coef, font, pBrushText, 0, 0);
             g.DrawString(@"" + coeffLens + "ε", font, pBrushText, 0, 20);
+            pBrushText.Dispose();
+            g.Dispose();
+            font.Dispose();
+            fontFamily.Dispose();
             return bmp;
         }
     }

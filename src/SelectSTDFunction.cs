@@ -77,6 +77,7 @@ namespace Absolut
                 }
             }
             g.DrawRectangle(red, rf);
+            red.Dispose();
         }
 
         private void SelectSTDFunction_Resize(object sender, EventArgs e)

@@ -81,8 +81,8 @@ namespace Absolut
             if (status == 0)
             {
                 // Method 11 selects the user method. It is set only after setUserMethod accepted
-                // the input, and the dialog then closes with OK.
-                wfm.Method = 11;
+                // the input, and the dialog then closes with OK; without a window only the latter.
+                if (wfm != null) wfm.Method = 11;
                 this.DialogResult = DialogResult.OK;
             }
         }

@@ -59,13 +59,13 @@ namespace Absolut.PaintMethodData
         }
 
         /// <summary>
-        /// Sets a zoom window of width b - a, shifting it to stay inside [A, B] while keeping its
+        /// Sets a zoom window of width |b - a|, shifting it to stay inside [A, B] while keeping its
         /// width.
         /// </summary>
         public void setBorder(double a , double b)
         {
             oml_obj = m.oml;
-            double delitel = b - a;
+            double delitel = System.Math.Abs(b - a);
             userA = a;
             userB = b;
             if (a > b) userA = b - 0.00001;

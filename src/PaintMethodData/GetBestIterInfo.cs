@@ -55,6 +55,9 @@ namespace Absolut.PaintMethodData
                 }
                 gg.DrawRectangle(p_b, r);
             }
+            gg.Dispose();
+            f.Dispose();
+            ff.Dispose();
             return bmp;
         }
     }

@@ -36,13 +36,17 @@ namespace Absolut.PaintMethodData
             int W = 600, H = 60;
             Bitmap bmp = new Bitmap(W, H);
             Graphics g = Graphics.FromImage(bmp);
-            Font f = new Font(new FontFamily("courier new"), 16, FontStyle.Bold, GraphicsUnit.Pixel);
+            FontFamily ff = new FontFamily("courier new");
+            Font f = new Font(ff, 16, FontStyle.Bold, GraphicsUnit.Pixel);
             Rectangle r = new Rectangle(0, 0, W, H);
             g.FillRectangle(BVS.build().BG_Brush, r);
             g.DrawString(UserResString.getMethodName(m.oml.getMethod()), f, BVS.build().TextAсcentBrush, 5, 2);
             g.DrawString(UserResString.getStr("Task") + ": " + m.oml.Name, f, BVS.build().TextBrush, 5, 21);
             g.DrawString(getParamStr(), f, BVS.build().TextBrush, 5, 40);
             g.DrawRectangle(BVS.build().BorderPen, r);
+            g.Dispose();
+            f.Dispose();
+            ff.Dispose();
             return bmp;
         }
     }

@@ -64,6 +64,9 @@ namespace Absolut.PaintMethodData
                 gg.DrawRectangle(p_b, pbr);
             }
             gg.DrawRectangle(p_b, r);
+            gg.Dispose();
+            f.Dispose();
+            ff.Dispose();
             return bmp;
         }
     }

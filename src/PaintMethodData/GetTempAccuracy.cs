@@ -27,6 +27,7 @@ namespace Absolut.PaintMethodData
             g.DrawLine(p, r.X + x, r.Y + y + 16, r.X + x + 5, r.Y + y + 4);
             g.DrawLine(p, r.X + x + 5, r.Y + y + 4, r.X + x + 10, r.Y + y + 16);
             g.DrawLine(p, r.X + x, r.Y + y + 16, r.X + x + 10, r.Y + y + 16);
+            p.Dispose();
         }
 
         /// <summary>
@@ -92,22 +93,25 @@ namespace Absolut.PaintMethodData
                 paintDelta(365, 180, r, gg);
                 gg.DrawString("min", f, br_t, r.X + 10, r.Y + 180);
             }
+            Rectangle r_tmp = new Rectangle(10, 25, x - 20, y - 50);
             {
-                Rectangle r_tmp = new Rectangle(10, 25, x - 20, y - 50);
+                // Before the first iteration there is no best point, so no error area.
+                if (m.indexIter > 0)
+                {
+                    int indexBest = m.indexBestIter;
+                    OML_NET.NextPoint np = (OML_NET.NextPoint)m.calcedVal[indexBest];
+                    double dltx = Math.Abs(m.bestX - np.x);
+                    double dltz = Math.Abs(m.bestZ - np.z);
 
-                int indexBest = m.indexBestIter;
-                OML_NET.NextPoint np = (OML_NET.NextPoint)m.calcedVal[indexBest];
-                double dltx = Math.Abs(m.bestX - np.x);
-                double dltz = Math.Abs(m.bestZ - np.z);
+                    int xx = getXpnt(r_tmp, dltx);
+                    int yy = getYpnt(r_tmp, dltz);
 
-                int xx = getXpnt(r_tmp, dltx);
-                int yy = getYpnt(r_tmp, dltz);
-
-                // Fills from the bottom-left corner to the error point, so the area grows with
-                // both errors.
-                Rectangle r1 = new Rectangle(r_tmp.X, yy, xx - r_tmp.X, r_tmp.Y + r_tmp.Height - yy);
-                gg.FillRectangle(BVS.build().BG_Accent2_Brush, r1);
-                gg.DrawRectangle(p_b, r1);
+                    // Fills from the bottom-left corner to the error point, so the area grows with
+                    // both errors.
+                    Rectangle r1 = new Rectangle(r_tmp.X, yy, xx - r_tmp.X, r_tmp.Y + r_tmp.Height - yy);
+                    gg.FillRectangle(BVS.build().BG_Accent2_Brush, r1);
+                    gg.DrawRectangle(p_b, r1);
+                }
 
                 // Five decades per axis. The four inner ticks mark the decade boundaries.
                 double stepX = r_tmp.Width / 5.0;
@@ -123,8 +127,11 @@ namespace Absolut.PaintMethodData
             gg.DrawRectangle(p_b, r);
 
             double tmp_acc = this.oml_obj.eps;
-            int xxx = getXpnt(r, tmp_acc);
+            int xxx = getXpnt(r_tmp, tmp_acc);
             gg.DrawLine(p_acc, xxx, r.Y, xxx, r.Y + r.Height);
+            gg.Dispose();
+            f.Dispose();
+            ff.Dispose();
             return bmp;
         }
     }

@@ -60,6 +60,9 @@ namespace Absolut.PaintMethodData
 
             // Border is drawn last so the background fill cannot cover it.
             g.DrawRectangle(borderPen, rect);
+            g.Dispose();
+            courier_font.Dispose();
+            Font_Family.Dispose();
 
             return bmp;
 

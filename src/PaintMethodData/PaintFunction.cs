@@ -56,6 +56,7 @@ namespace Absolut.PaintMethodData
                 // The bitmap is drawn from its own origin. retBounds keeps the on-screen
                 // placement.
                 r = new Rectangle(0, 0, r.Width, r.Height);
+                bmp?.Dispose();
                 bmp = new Bitmap(r.Width, r.Height);
                 Graphics g = Graphics.FromImage(bmp);
 
@@ -98,6 +99,7 @@ namespace Absolut.PaintMethodData
                     oldPoint = T;
                 }
                 g.DrawRectangle(p_border, r);
+                g.Dispose();
             }
             // The flag is cleared even when the cached bitmap is reused.
             NeedRepaint = false;

@@ -40,19 +40,19 @@ namespace Absolut.PaintMethodData
             Rectangle cover = new Rectangle(r.X, r.Y,
                 r.Width, (int)(info_header_height * 2));
             GetMethodInfo gmi =  new GetMethodInfo(m);
-            g.DrawImage(gmi.getImage(),cover);
+            using (Image img = gmi.getImage()) g.DrawImage(img, cover);
             g.DrawRectangle(borderPen, cover);
 
             cover = new Rectangle(r.X, r.Y + (int)(info_header_height * 2),
                 globalTopMargin, (int)(info_header_height * 3));
             GetTempIterInfo gti = new GetTempIterInfo(m);
-            g.DrawImage(gti.getImage(), cover);
+            using (Image img = gti.getImage()) g.DrawImage(img, cover);
             g.DrawRectangle(borderPen, cover);
 
             cover = new Rectangle(r.X, r.Y + (int)(info_header_height * 5),
                 globalTopMargin, (int)(info_header_height * 3));
             GetBestIterInfo bti = new GetBestIterInfo(m);
-            g.DrawImage(bti.getImage(), cover);
+            using (Image img = bti.getImage()) g.DrawImage(img, cover);
             g.DrawRectangle(borderPen, cover);
 
             // The progress block takes whatever height is left after the eight header cells, so
@@ -60,16 +60,18 @@ namespace Absolut.PaintMethodData
             cover = new Rectangle(r.X, r.Y + (int)(info_header_height * 8),
                 globalTopMargin, r.Height - (int)(info_header_height * 8));
             GetProgressIterInfo gpi = new GetProgressIterInfo(m);
-            g.DrawImage(gpi.getImage(), cover);
+            using (Image img = gpi.getImage()) g.DrawImage(img, cover);
             g.DrawRectangle(borderPen, cover);
 
             cover = new Rectangle(r.X + globalTopMargin, r.Y + (int)(info_header_height * 2),
                 (r.Width - globalTopMargin), r.Height - (int)(info_header_height * 2));
             GetTempAccuracy gta = new GetTempAccuracy(m);
-            g.DrawImage(gta.getImage(), cover);
+            using (Image img = gta.getImage()) g.DrawImage(img, cover);
             g.DrawRectangle(borderPen, cover);
 
             g.DrawRectangle(borderPen, r);
+            fontText.Dispose();
+            family.Dispose();
         }
 
     } // class PaintMethodInfo

@@ -41,9 +41,10 @@ namespace Absolut.ResultComponent
                         
             
             // Without a window only the background is returned.
-            if (wfm == null) return bmp;
+            if (wfm == null) { g.Dispose(); return bmp; }
             // The plot rectangle is fixed in pixels to fit the background image layout.
             wfm.ResultForWindows.paintCharactiristic(g, new Rectangle(23, 10, 588, 240), true);
+            g.Dispose();
 
             return bmp;
         }

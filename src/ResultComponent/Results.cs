@@ -130,7 +130,8 @@ namespace Absolut.ResultComponent
         }
         /// <summary>
         /// A successful run's count is taken back out of cnt_true so the chart matches the list. A
-        /// key left at zero stays in the dictionary. An unknown ID changes nothing.
+        /// key left at zero is dropped, as the chart divides by the run count. An unknown ID changes
+        /// nothing.
         /// </summary>
         public void remove(int ID_res)
         {
@@ -138,8 +139,8 @@ namespace Absolut.ResultComponent
             {
                 if (r.ID == ID_res)
                 {
-                    if (r.dx_exp <= r.eps)
-                        cnt_true[r.iterCount] -= 1;
+                    if (r.dx_exp <= r.eps && --cnt_true[r.iterCount] == 0)
+                        cnt_true.Remove(r.iterCount);
                     res.Remove(r);
                     // The break is required: going on with the enumeration after Remove would
                     // throw.

@@ -342,5 +342,44 @@ namespace Absolut.Tests
                 Assert.Contains(Enumerable.Range(100, 220), y => line(y));
             }
         }
+
+        static object Panel(string type, Model m) { return Activator.CreateInstance(typeof(Model).Assembly.GetType("Absolut." + type), m); }
+
+        [Fact]
+        public void PanelsDrawNoErrorBeforeTheFirstTrialSubPixelLensPiecesReversedZoomAndInfiniteTrials()
+        {
+            Model m = new Model();
+            object acc = Panel("PaintMethodData.GetTempAccuracy", m);
+            int fill = ((SolidBrush)BVS.build().BG_Accent2_Brush).Color.ToArgb();
+            Func<int> pink = () =>
+            {
+                using (Bitmap b = (Bitmap)acc.GetType().GetMethod("getImage").Invoke(acc, null))
+                    return Enumerable.Range(0, b.Width * b.Height).Count(i => b.GetPixel(i % b.Width, i / b.Width).ToArgb() == fill);
+            };
+            Assert.Equal(0, pink());
+            m.indexIter = 1;
+            Assert.True(pink() > 0);
+
+            object zoom = Panel("PaintMethodData.CalcPositionAtBox", m);
+            zoom.GetType().GetMethod("setBorder").Invoke(zoom, new object[] { m.oml.A, m.oml.A - 0.5 });
+            Point p = (Point)zoom.GetType().GetMethod("getPointAtPanel").Invoke(zoom, new object[] { m.oml.A + 0.25, 0.0, new Rectangle(0, 0, 100, 100) });
+            Assert.InRange(p.X, 45, 55);
+
+            // The lens sits 0.5 px of the density strip right of the left piece's edge.
+            object lens = Panel("PaintLens", m);
+            double at = m.oml.A + 0.5 / 500 * (m.oml.B - m.oml.A) + 0.01;
+            using (Bitmap bmp = new Bitmap(510, 400))
+            using (Graphics gr = Graphics.FromImage(bmp))
+                lens.GetType().GetMethod("paintLensX").Invoke(lens, new object[] { new Rectangle(0, 0, 500, 400), true, false, true, gr, 20, at, at });
+
+            Assert.Equal(0, m.oml.setFormulaFunction("1/x", 0, 1));
+            m.refresh();
+            m.indexIter = m.calcedVal.Count;
+            Assert.Equal(double.PositiveInfinity, ((NextPoint)m.calcedVal[0]).z);
+            object density = Panel("PaintMethodData.Indicators.PaintDensityZ", m);
+            using (Bitmap bmp = new Bitmap(40, 200))
+            using (Graphics gr = Graphics.FromImage(bmp))
+                density.GetType().GetMethod("paint").Invoke(density, new object[] { gr, new Rectangle(0, 0, 40, 200) });
+        }
     }
 }

@@ -239,7 +239,7 @@ namespace Absolut.Tests
         public void SuccessIsDxWithinEpsInCountsCharacteristicAndRemove()
         {
             Results r = new Results(Color.Red);
-            r.add(0, 50, 0.01, 0.01);
+            int first = r.add(0, 50, 0.01, 0.01);
             int failed = r.add(0, 100, 0.01, 0.0100001);
             int ok = r.add(0, 150, 0.01, 0);
             Assert.Equal(new double[] { 3, 2, 1, 100, 100, 100, 0.0100001 },
@@ -256,6 +256,8 @@ namespace Absolut.Tests
             r.remove(failed);
             Assert.InRange(top(), 0, 1);
             Assert.Equal(new[] { 1, 1, 0 }, new[] { r.Count, r.CountPositive, r.CountNegative });
+            r.remove(first);
+            Assert.InRange(top(), 99, 100);
             LogResults log = new LogResults();
             log.add(1, "", 0, 1, 0.01, 0.01, 0, 0, new OML());
             log.add(1, "", 0, 1, 0.01, 0.0100001, 0, 0, new OML());

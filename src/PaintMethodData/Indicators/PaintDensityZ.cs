@@ -18,7 +18,7 @@ namespace Absolut.PaintMethodData.Indicators
         public PaintDensityZ(Model _m)
         {
             m = _m;
-            // One extra slot catches values equal to the maximum, which land at index Nshow.
+            // One slot more than the bands; values equal to the maximum go into the top band.
             cntValue = new int[Nshow + 1];
         }
 
@@ -46,9 +46,8 @@ namespace Absolut.PaintMethodData.Indicators
                 tagX *= Nshow;
                 curIndex = (int)tagX;
                 if (curIndex < 0) curIndex = 0;
-                // Indices above Nshow go into the top drawn band; an index equal to Nshow stays in
-                // the extra slot, which is never drawn.
-                if (curIndex > Nshow) curIndex = Nshow - 1;
+                // Indices at or above Nshow go into the top drawn band.
+                if (curIndex >= Nshow) curIndex = Nshow - 1;
                 cntValue[curIndex]++;
             }
             int maxY = 1; // чтоб точно не было деления на 0
@@ -63,7 +62,11 @@ namespace Absolut.PaintMethodData.Indicators
                 tagX -= minF;
                 tagX /= (maxF - minF);
                 tagX *= Nshow;
-                cntValue[(int)tagX]++;
+                // Clamped as in the first pass: an infinite value lies outside the bands.
+                curIndex = (int)tagX;
+                if (curIndex < 0) curIndex = 0;
+                if (curIndex >= Nshow) curIndex = Nshow - 1;
+                cntValue[curIndex]++;
             }
             Pen borderPen = BVS.build().BorderPen;
             Pen bdrPen = BVS.build().BorderDensityPen;

@@ -55,6 +55,7 @@ namespace Absolut.PaintMethodData.Indicators
                 }
             }
             g.DrawRectangle(p_border, r);
+            p_v.Dispose();
         }
     }
 }

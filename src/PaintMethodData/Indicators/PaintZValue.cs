@@ -70,9 +70,11 @@ namespace Absolut.PaintMethodData.Indicators
             {
                 Brush br = new SolidBrush(Color.Red);
                 g.FillRectangle(br, r.X, r.Y, 10, 10);
+                br.Dispose();
             }
 
             g.DrawRectangle(penBorder, r);
+            penLine.Dispose();
 
 
 
