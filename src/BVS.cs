@@ -91,7 +91,3 @@ namespace Absolut
         }
     }
 }
-
-namespace Absolut.Props
-{
-}

@@ -1,5 +1,5 @@
 using System;
-using Absolut.Props;
+using Absolut.Properties;
 
 namespace Absolut
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Drawing;
-using Absolut.Props;
+using Absolut.Properties;
 
 namespace Absolut.PaintMethodData
 {

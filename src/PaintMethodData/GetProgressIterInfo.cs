@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Absolut.Props;
+using Absolut.Properties;
 
 namespace Absolut.PaintMethodData
 {

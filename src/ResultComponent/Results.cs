@@ -4,7 +4,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System.Linq;
-using Absolut.Props;
+using Absolut.Properties;
 
 namespace Absolut.ResultComponent
 {

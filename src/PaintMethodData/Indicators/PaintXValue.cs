@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Collections;
-using Absolut.Props;
+using Absolut.Properties;
 
 namespace Absolut.PaintMethodData.Indicators
 {
