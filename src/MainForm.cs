@@ -1289,13 +1289,13 @@ namespace Absolut
                         // If the bitmap is wider than the margin box, fit the width and shrink the
                         // height; otherwise fit the height and shrink the width. E.g. 400x800 into
                         // 600x800: 0.5 < 0.75, so width = 400/800*800 = 400.
-                        if ((double)bmp.Width / (double)bmp.Height > (double)m.Width / (double)m.Height)
+                        if ((double)bmp.Width / bmp.Height > (double)m.Width / m.Height)
                         {
-                            m.Height = (int)((double)bmp.Height / (double)bmp.Width * (double)m.Width);
+                            m.Height = (int)((double)bmp.Height / bmp.Width * m.Width);
                         }
                         else
                         {
-                            m.Width = (int)((double)bmp.Width / (double)bmp.Height * (double)m.Height);
+                            m.Width = (int)((double)bmp.Width / bmp.Height * m.Height);
                         }
 
                         printE.Graphics.DrawImage(bmp, m);
@@ -1386,13 +1386,13 @@ namespace Absolut
                 // Fit by aspect ratio: a 800x400 image in a 600x800 margin box is wider than the
                 // box (2.0 > 0.75), so the height becomes 400/800*600 = 300 and the width stays
                 // 600.
-                if ((double)bmp.Width / (double)bmp.Height > (double)r.Width / (double)r.Height)
+                if ((double)bmp.Width / bmp.Height > (double)r.Width / r.Height)
                 {
-                    r.Height = (int)((double)bmp.Height / (double)bmp.Width * (double)r.Width);
+                    r.Height = (int)((double)bmp.Height / bmp.Width * r.Width);
                 }
                 else
                 {
-                    r.Width = (int)((double)bmp.Width / (double)bmp.Height * (double)r.Height);
+                    r.Width = (int)((double)bmp.Width / bmp.Height * r.Height);
                 }
 
                 // Shifts the image below those already drawn on this page.

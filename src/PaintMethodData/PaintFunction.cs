@@ -77,7 +77,7 @@ namespace Absolut.PaintMethodData
                 int Y = r.Height;
                 // At most one segment per 3 pixels, capped at N. For example, 300 px gives 100
                 // steps, and 900 px with N=200 gives 200.
-                int countStep = Math.Min(N, (int)(X / 3));
+                int countStep = Math.Min(N, X / 3);
                 double stepX = (B - A) / countStep;
 
                 Pen p_border = BVS.build().BorderPen;

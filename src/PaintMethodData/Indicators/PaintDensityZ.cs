@@ -83,7 +83,7 @@ namespace Absolut.PaintMethodData.Indicators
                 // Band i is drawn from the top, showing count Nshow - i - 1, so higher values
                 // appear higher.
                 Y = r.Y + h * i / (Nshow);
-                alf = (double)w / (double)maxY * cntValue[Nshow - i - 1];
+                alf = (double)w / maxY * cntValue[Nshow - i - 1];
                 // Adding 0.5 rounds the bar length to the nearest pixel.
                 X = r.X + r.Width - (int)(alf+0.5);
                 g.FillRectangle(bg_Stat_Brush,  X, Y, (int)(alf+0.5), dY);

@@ -49,7 +49,7 @@ namespace Absolut.PaintMethodData.Indicators
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             // For example, H 200 and maxiter 200 give 1 px per iteration. Fewer iterations use
             // only the lower part of the box.
-            double coeffY=(double)H / (double)N;
+            double coeffY=(double)H / N;
 
             // Рисование динамики X
             for (int i = 1; i < m.indexIter; i++)

@@ -39,7 +39,7 @@ namespace Absolut.PaintMethodData.Indicators
             g.FillRectangle(b_Brush, r);
             // Steps use maxiter, not the current trial count, so the x scale stays fixed while a
             // run grows. Example: width 400 and maxiter 200 give 2 pixels per trial.
-            double dX = (double)w / (double)oml_obj.maxiter;
+            double dX = (double)w / oml_obj.maxiter;
             NextPoint firstPoint =(NextPoint) m.calcedVal[0];
             double y = firstPoint.z;
             double x = firstPoint.x;
