@@ -554,16 +554,13 @@ namespace Absolut
 
             if (ofdPic.ShowDialog() == DialogResult.OK)
             {
-                WindowForMethod window;
-
-                OML oml = null;
                 ArrayList oml_list = OML.readProblem(ofdPic.FileName);
 
                 //создать окно
                 if (oml_list.Count > 0)
                 {
-                    oml = (OML)oml_list[0];
-                    window = new WindowForMethod();
+                    OML oml = (OML)oml_list[0];
+                    WindowForMethod window = new WindowForMethod();
                     window.model_ref.oml.Name = oml.Name;
                     window.setOML(oml);
                     window.Text = oml.Name;
@@ -1046,16 +1043,14 @@ namespace Absolut
         {
             if (применятьВоВсехОкнахToolStripMenuItem.Checked)
             {
-                Boolean isTrue = true;
-
-                isTrue = !автозаписьToolStripMenuItem.Checked;
+                Boolean autoLog = !автозаписьToolStripMenuItem.Checked;
                 foreach (Form wnd in MdiChildren)
                 {
                     WindowForMethod wfm = (WindowForMethod)wnd;
-                    wfm.autoLog = isTrue;
+                    wfm.autoLog = autoLog;
                 }
 
-                автозаписьToolStripMenuItem.Checked = isTrue;
+                автозаписьToolStripMenuItem.Checked = autoLog;
             }
             else
             {

@@ -338,7 +338,7 @@ namespace Absolut
         public Point getPointAtForm(Rectangle rect, double valLens, int coeff_lens, double visVal)
         {
             resetWL(rect.Width, valLens, coeff_lens);
-            Point retVal = new Point();
+            Point retVal;
             // The Y coordinate is always set at the function minimum, and callers use only X.
             double minFun = m.getMinFunction();
 

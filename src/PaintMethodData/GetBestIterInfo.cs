@@ -20,9 +20,7 @@ namespace Absolut.PaintMethodData
             oml_obj = m.oml;
             int x = 200, y = 60;
             Pen p_b = BVS.build().BorderPen;
-            Pen p_v = BVS.build().ValuePen;
             Brush b = BVS.build().BG_Brush;
-            Brush ba = BVS.build().BG_Accent_Brush;
             Brush br_t = BVS.build().TextBrush;
             Brush br_acc = BVS.build().TextAсcentBrush;
             FontFamily ff = new FontFamily("courier new");

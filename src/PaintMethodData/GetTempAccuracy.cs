@@ -72,11 +72,8 @@ namespace Absolut.PaintMethodData
             int x = 400, y = 200;
             Pen p_b = BVS.build().BorderPen;
             Pen p_acc = BVS.build().Accent_Pen;
-            Pen p_v = BVS.build().ValuePen;
             Brush b = BVS.build().BG_Brush;
-            Brush ba = BVS.build().BG_Accent_Brush;
             Brush br_t = BVS.build().TextBrush;
-            Brush br_acc = BVS.build().TextAсcentBrush;
             FontFamily ff = new FontFamily("courier new");
             Font f = new Font(ff, 18, FontStyle.Bold, GraphicsUnit.Pixel);
             Rectangle r = new Rectangle(0, 0, x, y);
@@ -126,8 +123,7 @@ namespace Absolut.PaintMethodData
             }
             gg.DrawRectangle(p_b, r);
 
-            double tmp_acc = this.oml_obj.eps;
-            int xxx = getXpnt(r_tmp, tmp_acc);
+            int xxx = getXpnt(r_tmp, oml_obj.eps);
             gg.DrawLine(p_acc, xxx, r.Y, xxx, r.Y + r.Height);
             gg.Dispose();
             f.Dispose();

@@ -22,9 +22,7 @@ namespace Absolut.PaintMethodData
             int W = 200;
             int H = 60;
             Pen borderPen = BVS.build().BorderPen;
-            Pen valuePen = BVS.build().ValuePen;
             Brush BG_brush = BVS.build().BG_Brush;
-            Brush BG_accent_brush = BVS.build().BG_Accent_Brush;
             Brush textBrush = BVS.build().TextBrush;
             Brush textAccentBrush = BVS.build().TextAсcentBrush;
             FontFamily Font_Family = new FontFamily("courier new");

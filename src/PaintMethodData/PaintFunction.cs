@@ -65,16 +65,12 @@ namespace Absolut.PaintMethodData
                 double B = oml_obj.B;
                 double curX;
                 double curY;
-                curY = oml_obj.calcFuncValue(A);
-                double minY = m.getMinFunction();
-                double maxY = m.getMaxFunction();
                 if (userA != userB)
                 {
                     A = userA;
                     B = userB;
                 }
                 int X = r.Width;
-                int Y = r.Height;
                 // At most one segment per 3 pixels, capped at N. For example, 300 px gives 100
                 // steps, and 900 px with N=200 gives 200.
                 int countStep = Math.Min(N, X / 3);

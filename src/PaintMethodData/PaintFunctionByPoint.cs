@@ -39,15 +39,11 @@ namespace Absolut.PaintMethodData
             oml_obj = m.oml;
             double a = oml_obj.A;
             double b = oml_obj.B;
-            double minF = m.getMinFunction();
-            double maxF = m.getMaxFunction();
             if (userA != userB)
             {
                 a = userA;
                 b = userB;
             }
-            int cntW = r.Width;
-            int cntH = r.Height;
             resetSizePointArray(cnt);
             double x = a;
             double value = oml_obj.calcFuncValue(x);

@@ -26,15 +26,8 @@ namespace Absolut.PaintMethodData
             // Integer division happens before the conversion to double, so the cell height is a
             // whole pixel count. Example: height 330 gives 30, so the header takes 60 pixels.
             double info_header_height = cntH / 11;
-            ArrayList traces = m.calcedVal;
             Pen borderPen = BVS.build().BorderPen;
-            Pen valuePen = BVS.build().ValuePen;
             Brush bg_Brush = BVS.build().BG_Brush;
-            Brush bg_prog_Brush = BVS.build().BG_Progress_Brush;
-            Brush text_Brush = BVS.build().TextBrush;
-            Brush textAccent_Brush = BVS.build().TextAсcentBrush;
-            FontFamily family = new FontFamily("courier new");
-            Font fontText = new Font(family, 11, FontStyle.Bold, GraphicsUnit.Pixel);
 
             g.FillRectangle(bg_Brush, r);
             Rectangle cover = new Rectangle(r.X, r.Y,
@@ -70,8 +63,6 @@ namespace Absolut.PaintMethodData
             g.DrawRectangle(borderPen, cover);
 
             g.DrawRectangle(borderPen, r);
-            fontText.Dispose();
-            family.Dispose();
         }
 
     } // class PaintMethodInfo

@@ -26,8 +26,6 @@ namespace Absolut.PaintMethodData.Indicators
         {
 
             oml_obj = m.oml;
-            double A = oml_obj.A;
-            double B = oml_obj.B;
             double minF = m.getMinFunction();
             double maxF = m.getMaxFunction();
             int curIndex;
@@ -73,7 +71,6 @@ namespace Absolut.PaintMethodData.Indicators
             Brush bg_Brush = BVS.build().BG_Brush;
             Brush bg_Stat_Brush = BVS.build().BG_Stat_Brush;
             g.FillRectangle(bg_Brush, r);
-            int curWidth;
             int dY = h / Nshow;
             double alf;
             int Y;

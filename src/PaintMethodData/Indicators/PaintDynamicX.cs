@@ -21,24 +21,19 @@ namespace Absolut.PaintMethodData.Indicators
         public void paint(Graphics g, Rectangle r)
         {
             oml_obj = m.oml;
-            double A = oml_obj.A;
-            double B = oml_obj.B;
-
             double minFun = m.getMinFunction();
             double maxFun = m.getMaxFunction();
             // Only a Y for getPointAtPanel. The Y it returns is replaced by the iteration row
             // below.
             double valFun = (maxFun + minFun) / 2; // эмпирическое значение 1 части графика динамики
 
-            int W = r.Width;
             int H = r.Height;
 
             // Rows are spaced for maxiter iterations, so the path reaches the top only on the
             // final iteration.
             int N = oml_obj.maxiter; // кол-во итераци
 
-            ArrayList retVal; // массив всех итераций
-            retVal = m.calcedVal;
+            ArrayList traces = m.calcedVal; // массив всех итераций
 
             Pen penBorder = BVS.build().BorderPen;
             if (lensBr) penBorder = BVS.build().BorderLeansPen;
@@ -54,8 +49,8 @@ namespace Absolut.PaintMethodData.Indicators
             // Рисование динамики X
             for (int i = 1; i < m.indexIter; i++)
             {
-                Point p1 = getPointAtPanel(((NextPoint)retVal[i - 1]).x, valFun, r);// Рисуемый отрезок
-                Point p2 = getPointAtPanel(((NextPoint)retVal[i]).x, valFun, r);// Рисуемый отрезок
+                Point p1 = getPointAtPanel(((NextPoint)traces[i - 1]).x, valFun, r);// Рисуемый отрезок
+                Point p2 = getPointAtPanel(((NextPoint)traces[i]).x, valFun, r);// Рисуемый отрезок
 
                 int y1 = r.Y + r.Height - (int)((i - 1) * coeffY);
                 int y2 = r.Y + r.Height - (int)((i) * coeffY);

@@ -28,11 +28,8 @@ namespace Absolut.PaintMethodData.Indicators
             // An empty run has no first point to start from, so only the background is drawn.
             if (cnt < 1) { drawRect(g, r); return; }
             oml_obj = m.oml;
-            double A = oml_obj.A;
-            double B = oml_obj.B;
 
             int w = r.Width;
-            int h = r.Height;
             Pen borderPen = BVS.build().BorderPen;
             Pen graphPen = BVS.build().ValuePen;
             Brush b_Brush = BVS.build().BG_Brush;

@@ -30,8 +30,6 @@ namespace Absolut.PaintMethodData.Indicators
                 A = userA;
                 B = userB;
             }
-            int X = r.Width;
-            int Y = r.Height;
             double curX;
             ArrayList aL = m.calcedVal;
 

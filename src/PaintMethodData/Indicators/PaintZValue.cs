@@ -27,18 +27,13 @@ namespace Absolut.PaintMethodData.Indicators
         public void paint(Graphics g, Rectangle r)
         {
             oml_obj = m.oml;
-            double A = oml_obj.A; // Левая траница
-            double B = oml_obj.B; // Правая граница
-
             double minFun = m.getMinFunction(); // мин функция без <Ymin
             double maxFun = m.getMaxFunction(); // макс функция
 
-            int W = r.Width;
             double Z;
             int H = r.Height;
 
-            ArrayList retVal; // массив всех итераций
-            retVal = m.calcedVal;
+            ArrayList traces = m.calcedVal; // массив всех итераций
 
             Pen penBorder = BVS.build().BorderPen;
             Pen penLine = BVS.build().ValuePen;
@@ -50,8 +45,8 @@ namespace Absolut.PaintMethodData.Indicators
             bool zIsInf = false;
             for (int i = 0; i < m.indexIter; i++)
             {
-                NextPoint npOld = (NextPoint)retVal[i];
-                Z = npOld.z;
+                NextPoint np = (NextPoint)traces[i];
+                Z = np.z;
 
                 // Infinite values are not drawn. Instead a red 10 px square in the corner marks
                 // that at least one occurred.
