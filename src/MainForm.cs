@@ -25,7 +25,7 @@ namespace Absolut
 
         Absolut.ResultComponent.CharacteristicResult ch_res_series;
         private int offset;
-        private int i;
+        private int printIndex;
 
         public
         Absolut.ResultComponent.Results ResultComponent
@@ -449,19 +449,19 @@ namespace Absolut
 
         private void загрузитьПакетЗаданийToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OpenFileDialog ofdPic = new OpenFileDialog();
-            ofdPic.FileName = "*";
-            ofdPic.DefaultExt = "problem";
-            ofdPic.ValidateNames = true;
-            ofdPic.Filter = "Absolute problem file|*.problem";
+            OpenFileDialog fileDialog = new OpenFileDialog();
+            fileDialog.FileName = "*";
+            fileDialog.DefaultExt = "problem";
+            fileDialog.ValidateNames = true;
+            fileDialog.Filter = "Absolute problem file|*.problem";
 
-            if (ofdPic.ShowDialog() == DialogResult.OK)
+            if (fileDialog.ShowDialog() == DialogResult.OK)
             {
 
                 
                 // Opens one window per task in the file. An empty file opens none but still
                 // switches to the main menu.
-                ArrayList oml_list = OML.readProblem(ofdPic.FileName);
+                ArrayList oml_list = OML.readProblem(fileDialog.FileName);
 
                 //создать окно
                 foreach (OML oml in oml_list)
@@ -501,31 +501,31 @@ namespace Absolut
         {
             if (ActiveMdiChild != null)
             {
-                SaveFileDialog ofdPic = new SaveFileDialog();
-                ofdPic.FileName = "*";
-                ofdPic.DefaultExt = "task";
-                ofdPic.ValidateNames = true;
-                ofdPic.Filter = "Absolute task file|*.task";
+                SaveFileDialog fileDialog = new SaveFileDialog();
+                fileDialog.FileName = "*";
+                fileDialog.DefaultExt = "task";
+                fileDialog.ValidateNames = true;
+                fileDialog.Filter = "Absolute task file|*.task";
 
-                if (ofdPic.ShowDialog() == DialogResult.OK)
+                if (fileDialog.ShowDialog() == DialogResult.OK)
                 {
                     WindowForMethod wfm = (WindowForMethod)ActiveMdiChild;
 
                     wfm.stop();
-                    wfm.model_ref.oml.saveFunction(ofdPic.FileName);
+                    wfm.model_ref.oml.saveFunction(fileDialog.FileName);
                 }
             }
         }
 
         private void всеЗаданияToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            SaveFileDialog ofdPic = new SaveFileDialog();
-            ofdPic.FileName = "*";
-            ofdPic.DefaultExt = "problem";
-            ofdPic.ValidateNames = true;
-            ofdPic.Filter = "Absolute problem file|*.problem";
+            SaveFileDialog fileDialog = new SaveFileDialog();
+            fileDialog.FileName = "*";
+            fileDialog.DefaultExt = "problem";
+            fileDialog.ValidateNames = true;
+            fileDialog.Filter = "Absolute problem file|*.problem";
 
-            if (ofdPic.ShowDialog() == DialogResult.OK)
+            if (fileDialog.ShowDialog() == DialogResult.OK)
             {
                 // The first window overwrites the file and the rest append to it, so the file ends
                 // up holding exactly the open windows in MDI order.
@@ -537,7 +537,7 @@ namespace Absolut
 
 
                     wfm.stop();
-                    OML.saveProblem(ofdPic.FileName, wfm.model_ref.oml, append);
+                    OML.saveProblem(fileDialog.FileName, wfm.model_ref.oml, append);
                     append = true;
                 }
             }
@@ -545,16 +545,16 @@ namespace Absolut
 
         private void заданиеToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OpenFileDialog ofdPic = new OpenFileDialog();
-            ofdPic.FileName = "*";
-            ofdPic.DefaultExt = "problem";
-            ofdPic.ValidateNames = true;
-            ofdPic.Filter = "Absolute problem file|*.problem";
+            OpenFileDialog fileDialog = new OpenFileDialog();
+            fileDialog.FileName = "*";
+            fileDialog.DefaultExt = "problem";
+            fileDialog.ValidateNames = true;
+            fileDialog.Filter = "Absolute problem file|*.problem";
 
 
-            if (ofdPic.ShowDialog() == DialogResult.OK)
+            if (fileDialog.ShowDialog() == DialogResult.OK)
             {
-                ArrayList oml_list = OML.readProblem(ofdPic.FileName);
+                ArrayList oml_list = OML.readProblem(fileDialog.FileName);
 
                 //создать окно
                 if (oml_list.Count > 0)
@@ -580,17 +580,17 @@ namespace Absolut
                 WindowForMethod wfm = (WindowForMethod)ActiveMdiChild;
 
 
-                OpenFileDialog ofdPic = new OpenFileDialog();
-                ofdPic.FileName = "*";
-                ofdPic.DefaultExt = "task";
-                ofdPic.ValidateNames = true;
-                ofdPic.Filter = "Absolute task file|*.task";
+                OpenFileDialog fileDialog = new OpenFileDialog();
+                fileDialog.FileName = "*";
+                fileDialog.DefaultExt = "task";
+                fileDialog.ValidateNames = true;
+                fileDialog.Filter = "Absolute task file|*.task";
 
 
-                if (ofdPic.ShowDialog() == DialogResult.OK)
+                if (fileDialog.ShowDialog() == DialogResult.OK)
                 {
                     wfm.stop();
-                    wfm.model_ref.oml.readFunction(ofdPic.FileName);
+                    wfm.model_ref.oml.readFunction(fileDialog.FileName);
                     // Self-assignment runs the Method setter so the window reacts to the function
                     // just read from file.
                     wfm.Method = wfm.Method;
@@ -602,20 +602,20 @@ namespace Absolut
         {
             if (ActiveMdiChild != null)
             {
-                SaveFileDialog ofdPic = new SaveFileDialog();
-                ofdPic.FileName = "*";
-                ofdPic.DefaultExt = "problem";
-                ofdPic.ValidateNames = true;
-                ofdPic.Filter = "Absolute problem file|*.problem";
+                SaveFileDialog fileDialog = new SaveFileDialog();
+                fileDialog.FileName = "*";
+                fileDialog.DefaultExt = "problem";
+                fileDialog.ValidateNames = true;
+                fileDialog.Filter = "Absolute problem file|*.problem";
 
-                if (ofdPic.ShowDialog() == DialogResult.OK)
+                if (fileDialog.ShowDialog() == DialogResult.OK)
                 {
                     WindowForMethod wfm = (WindowForMethod)ActiveMdiChild;
 
                     wfm.stop();
 
 
-                    OML.saveProblem(ofdPic.FileName, wfm.model_ref.oml, false);
+                    OML.saveProblem(fileDialog.FileName, wfm.model_ref.oml, false);
                 }
             }
 
@@ -1220,29 +1220,29 @@ namespace Absolut
 
         private void сохранитьToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            SaveFileDialog ofdPic = new SaveFileDialog();
-            ofdPic.FileName = "*";
-            ofdPic.DefaultExt = "xml";
-            ofdPic.ValidateNames = true;
-            ofdPic.Filter = "Absolute color file|*.xml";
+            SaveFileDialog fileDialog = new SaveFileDialog();
+            fileDialog.FileName = "*";
+            fileDialog.DefaultExt = "xml";
+            fileDialog.ValidateNames = true;
+            fileDialog.Filter = "Absolute color file|*.xml";
 
-            if (ofdPic.ShowDialog() == DialogResult.OK)
+            if (fileDialog.ShowDialog() == DialogResult.OK)
             {
-								SaveObjToFile.WriteToXmlFile<System.Collections.ArrayList>(ofdPic.FileName, BVS.build().toArray(), false);
+								SaveObjToFile.WriteToXmlFile<System.Collections.ArrayList>(fileDialog.FileName, BVS.build().toArray(), false);
             }
         }
 
         private void загрузитьToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            OpenFileDialog ofdPic = new OpenFileDialog();
-            ofdPic.FileName = "*";
-            ofdPic.DefaultExt = "xml";
-            ofdPic.ValidateNames = true;
-            ofdPic.Filter = "Absolute color file|*.xml";
+            OpenFileDialog fileDialog = new OpenFileDialog();
+            fileDialog.FileName = "*";
+            fileDialog.DefaultExt = "xml";
+            fileDialog.ValidateNames = true;
+            fileDialog.Filter = "Absolute color file|*.xml";
 
-            if (ofdPic.ShowDialog() == DialogResult.OK)
+            if (fileDialog.ShowDialog() == DialogResult.OK)
             {
-                ArrayList al = SaveObjToFile.ReadFromXmlFile<System.Collections.ArrayList>(ofdPic.FileName);
+                ArrayList al = SaveObjToFile.ReadFromXmlFile<System.Collections.ArrayList>(fileDialog.FileName);
                 BVS.build().fromArray(al);
                 Repaint();
             }
@@ -1326,7 +1326,7 @@ namespace Absolut
             // Reset the page cursor fields used by printDocument1_PrintPage; without this a second
             // print job would start after the windows already printed.
             offset = 0;
-            i = 0;
+            printIndex = 0;
 
             System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
             // Settings chosen earlier through the print setup dialog are reused; otherwise the
@@ -1349,15 +1349,15 @@ namespace Absolut
         }
 
         /// <summary>
-        /// Page handler shared by all print pages. Fields i (next window index) and offset
-        /// (vertical shift already used on this page) carry state between calls, so воВсехОкнах
-        /// resets both before printing. Each window image is scaled to fit the margin width or
+        /// Page handler shared by all print pages. Fields printIndex (next window index) and
+        /// offset (vertical shift already used on this page) carry state between calls, so
+        /// воВсехОкнах resets both before printing. Each window image is scaled to fit the margin width or
         /// height while keeping its aspect ratio, then stacked down the page with a 10-unit gap.
         /// </summary>
         private void printDocument1_PrintPage(System.Object printSender, PrintPageEventArgs printE)
         {
             // Stops the job when no windows remain, including the case of no MDI children at all.
-            if (i >= MdiChildren.Length)
+            if (printIndex >= MdiChildren.Length)
             {
                 printE.HasMorePages = false;
                 return;
@@ -1369,7 +1369,7 @@ namespace Absolut
             // list ends; HasMorePages also serves as the loop condition.
             while (printE.HasMorePages)
             {
-                WindowForMethod Wind = (WindowForMethod)(MdiChildren[i]);
+                WindowForMethod Wind = (WindowForMethod)(MdiChildren[printIndex]);
                 Wind.CreateGraphics().Dispose();
 
                 Bitmap bmp = new Bitmap(Wind.Width, Wind.Height);
@@ -1395,8 +1395,8 @@ namespace Absolut
 
                 offset += r.Height + 10; //отступ
                 // When the image would pass the bottom of the margin box, the current window is
-                // not drawn and i is not advanced, so it is printed first on the next page with
-                // offset reset to 0.
+                // not drawn and printIndex is not advanced, so it is printed first on the next page
+                // with offset reset to 0.
                 if (r.Bottom > m.Bottom)
                 {
                     printE.HasMorePages = true;
@@ -1409,8 +1409,8 @@ namespace Absolut
                 bmp.Dispose();
                 // Advance only after drawing, so a window that did not fit is retried on the next
                 // page.
-                i++;
-                if (i >= MdiChildren.Length)
+                printIndex++;
+                if (printIndex >= MdiChildren.Length)
                 {
                     printE.HasMorePages = false;
 

@@ -65,7 +65,7 @@ namespace Absolut.PaintMethodData
         public void setBorder(double a , double b)
         {
             oml_obj = m.oml;
-            double delitel = System.Math.Abs(b - a);
+            double width = System.Math.Abs(b - a);
             userA = a;
             userB = b;
             if (a > b) userA = b - 0.00001;
@@ -76,12 +76,12 @@ namespace Absolut.PaintMethodData
             if (userA <= oml_obj.A)
             {
                 userA = oml_obj.A;
-                userB = userA + delitel;
+                userB = userA + width;
             }
             if (userB >= oml_obj.B)
             {
                 userB = oml_obj.B;
-                userA = userB - delitel;
+                userA = userB - width;
             }
         }
         /// <summary>

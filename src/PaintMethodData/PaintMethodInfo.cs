@@ -21,43 +21,43 @@ namespace Absolut.PaintMethodData
             oml_obj = m.oml;
             int cntW = r.Width;
             int cntH = r.Height;
-            // Left column width is a third of the panel width, despite the name.
-            int globalTopMargin = cntW / 3;
+            // The left column takes a third of the panel width.
+            int leftColumnWidth = cntW / 3;
             // Integer division happens before the conversion to double, so the cell height is a
             // whole pixel count. Example: height 330 gives 30, so the header takes 60 pixels.
-            double info_header_height = cntH / 11;
+            double cellHeight = cntH / 11;
             Pen borderPen = BVS.build().BorderPen;
             Brush bg_Brush = BVS.build().BG_Brush;
 
             g.FillRectangle(bg_Brush, r);
             Rectangle cover = new Rectangle(r.X, r.Y,
-                r.Width, (int)(info_header_height * 2));
+                r.Width, (int)(cellHeight * 2));
             GetMethodInfo gmi =  new GetMethodInfo(m);
             using (Image img = gmi.getImage()) g.DrawImage(img, cover);
             g.DrawRectangle(borderPen, cover);
 
-            cover = new Rectangle(r.X, r.Y + (int)(info_header_height * 2),
-                globalTopMargin, (int)(info_header_height * 3));
+            cover = new Rectangle(r.X, r.Y + (int)(cellHeight * 2),
+                leftColumnWidth, (int)(cellHeight * 3));
             GetTempIterInfo gti = new GetTempIterInfo(m);
             using (Image img = gti.getImage()) g.DrawImage(img, cover);
             g.DrawRectangle(borderPen, cover);
 
-            cover = new Rectangle(r.X, r.Y + (int)(info_header_height * 5),
-                globalTopMargin, (int)(info_header_height * 3));
+            cover = new Rectangle(r.X, r.Y + (int)(cellHeight * 5),
+                leftColumnWidth, (int)(cellHeight * 3));
             GetBestIterInfo bti = new GetBestIterInfo(m);
             using (Image img = bti.getImage()) g.DrawImage(img, cover);
             g.DrawRectangle(borderPen, cover);
 
             // The progress block takes whatever height is left after the eight header cells, so
             // rounding never leaves a gap at the bottom.
-            cover = new Rectangle(r.X, r.Y + (int)(info_header_height * 8),
-                globalTopMargin, r.Height - (int)(info_header_height * 8));
+            cover = new Rectangle(r.X, r.Y + (int)(cellHeight * 8),
+                leftColumnWidth, r.Height - (int)(cellHeight * 8));
             GetProgressIterInfo gpi = new GetProgressIterInfo(m);
             using (Image img = gpi.getImage()) g.DrawImage(img, cover);
             g.DrawRectangle(borderPen, cover);
 
-            cover = new Rectangle(r.X + globalTopMargin, r.Y + (int)(info_header_height * 2),
-                (r.Width - globalTopMargin), r.Height - (int)(info_header_height * 2));
+            cover = new Rectangle(r.X + leftColumnWidth, r.Y + (int)(cellHeight * 2),
+                (r.Width - leftColumnWidth), r.Height - (int)(cellHeight * 2));
             GetTempAccuracy gta = new GetTempAccuracy(m);
             using (Image img = gta.getImage()) g.DrawImage(img, cover);
             g.DrawRectangle(borderPen, cover);

@@ -158,20 +158,20 @@ namespace Absolut.Tests
             Ui.Pump();
             Bitmap p1 = new Bitmap(850, 1100), p2 = new Bitmap(850, 1100);
             Assert.True(Page(mf, p1, margin).HasMorePages);
-            Assert.Equal(2, Ui.Item<int>(mf, "i"));
+            Assert.Equal(2, Ui.Item<int>(mf, "printIndex"));
             Assert.Equal(0, Ui.Item<int>(mf, "offset"));
             Assert.Equal(ws[0].GraphView.BackColor.ToArgb(), p1.GetPixel(101, 101).ToArgb());
             int h = (int)((double)ws[0].Height / ws[0].Width * margin.Width);
             Assert.Equal(ws[1].GraphView.BackColor.ToArgb(), p1.GetPixel(101, 100 + h + 11).ToArgb());
             Assert.Equal(0, p1.GetPixel(101, 1001).ToArgb());
             Assert.False(Page(mf, p2, margin).HasMorePages);
-            Assert.Equal(3, Ui.Item<int>(mf, "i"));
+            Assert.Equal(3, Ui.Item<int>(mf, "printIndex"));
             Assert.Equal(ws[2].GraphView.BackColor.ToArgb(), p2.GetPixel(101, 101).ToArgb());
             mf = Ui.NewMain();
             Ui.NewExperiment(mf, "W").ClientSize = new Size(650, 310);
             Ui.Pump();
             Assert.False(Page(mf, new Bitmap(650, 300), new Rectangle(0, 0, 650, 300)).HasMorePages);
-            Assert.Equal(1, Ui.Item<int>(mf, "i"));
+            Assert.Equal(1, Ui.Item<int>(mf, "printIndex"));
         }
     }
 }
